@@ -251,5 +251,30 @@ namespace EvlaDor
 		private void RemindLaterForm_Load(object sender, EventArgs e)
 		{
 		}
+		private void OKButton_Click(object sender, EventArgs e)
+		{
+			// "nooit" keeps the date out of reach, so the form never comes back.
+			DateTime now = DateTime.Now;
+			if (this.DagRadioButton.Checked)
+			{
+				this.dateTimeRememberingLocal = now.AddDays(1);
+			}
+			else if (this.WeekRadioButton.Checked)
+			{
+				this.dateTimeRememberingLocal = now.AddDays(7);
+			}
+			else if (this.MaandRadioButton.Checked)
+			{
+				this.dateTimeRememberingLocal = now.AddMonths(1);
+			}
+			else if (this.JaarRadioButton.Checked)
+			{
+				this.dateTimeRememberingLocal = now.AddYears(1);
+			}
+			else if (this.NooitRadioButton.Checked)
+			{
+				this.dateTimeRememberingLocal = DateTime.MaxValue;
+			}
+		}
 	}
 }

@@ -67,14 +67,14 @@ namespace EvlaDor
 			if (pr != null)
 			{
 				pr.StartInfo.FileName = "iexplore.exe";
-				pr.StartInfo.Arguments = myUserLocal.GetUserDataValue(userDataLocal.ValueName((int)USERDATANAMES.NEWSLETTER));
+				pr.StartInfo.Arguments = myUserLocal.GetUserDataValue(userDataLocal.ValueName((int)UserData.ValueNamesIndex.NewsletterLink));
 				if (pr.StartInfo.Arguments.Length == 0)
 				{
 					pr.StartInfo.Arguments = "http://www.ellelix.example/nl/nieuwsbrief/22_nieuwsbriefjuli2003-1.htm";
 				}
-				if (myUserLocal.GetUserDataValue(userDataLocal.ValueName((int)USERDATANAMES.NEWSLETTER)).Length > 0)
+				if (myUserLocal.GetUserDataValue(userDataLocal.ValueName((int)UserData.ValueNamesIndex.NewsletterLink)).Length > 0)
 				{
-					pr.StartInfo.Arguments = myUserLocal.GetUserDataValue(userDataLocal.ValueName((int)USERDATANAMES.NEWSLETTER));
+					pr.StartInfo.Arguments = myUserLocal.GetUserDataValue(userDataLocal.ValueName((int)UserData.ValueNamesIndex.NewsletterLink));
 				}
 				pr.StartInfo.WindowStyle = ProcessWindowStyle.Normal;
 				pr.Start();
@@ -84,10 +84,12 @@ namespace EvlaDor
 		private void RemindLaterButton_Click(object sender, System.EventArgs e)
 		{
 			RemindLaterForm rl = new RemindLaterForm();
-			DateTime dt = DateTime.Now;
-			dt = dt.AddDays(7);
-			myRegistryLocal.SetValue(productDataLocal.ValueName((int)PRODUCTDATANAMES.LASTEMAIL),dt.ToString("s"));
-			this.Close();
+			if (rl.ShowDialog() == DialogResult.OK)
+			{
+				myRegistryLocal.SetValue(productDataLocal.ValueName((int)ProductData.ValueNamesIndex.RemindDate),rl.dateTimeRememberingLocal.ToString("s"));
+				myRegistryLocal.SaveData();
+				this.Close();
+			}
 		}
 
 		private void eMailTextBox_Validating(object sender, System.ComponentModel.CancelEventArgs e)
@@ -460,30 +462,30 @@ namespace EvlaDor
 
 		private void SaveData()
 		{
-			myUserLocal.SetUserDataValue(userDataLocal.ValueName((int)USERDATANAMES.EMAIL),eMailTextBox.Text);
-			myUserLocal.SetUserDataValue(userDataLocal.ValueName((int)USERDATANAMES.NAAM),NaamTextBox.Text);
-			myUserLocal.SetUserDataValue(userDataLocal.ValueName((int)USERDATANAMES.VOORNAAM),VoornaamTextBox.Text);
-			myUserLocal.SetUserDataValue(userDataLocal.ValueName((int)USERDATANAMES.ADRES),AdresTextBox.Text);
-			myUserLocal.SetUserDataValue(userDataLocal.ValueName((int)USERDATANAMES.POSTCODE),PostCodeTextBox.Text);
-			myUserLocal.SetUserDataValue(userDataLocal.ValueName((int)USERDATANAMES.PLAATS),PlaatsTextBox.Text);
-			myUserLocal.SetUserDataValue(userDataLocal.ValueName((int)USERDATANAMES.LAND),LandComboBox.Text);
-			myUserLocal.SetUserDataValue(userDataLocal.ValueName((int)USERDATANAMES.NEWSMAIL), NieuwsbriefCheckBox.Checked ? 1:0);
-			myUserLocal.SetUserDataValue(userDataLocal.ValueName((int)USERDATANAMES.SAVEPASSWORD), BewaarPaswoordCheckBox.Checked ? 1:0);
-			myUserLocal.SetUserDataValue(userDataLocal.ValueName((int)USERDATANAMES.SENDPCINFO), AgreeSendPCInfoCheckBox.Checked ? 1:0);
-			myUserLocal.SetUserDataValue(userDataLocal.ValueName((int)USERDATANAMES.ONLINE), OnLineRadioButton.Checked ? 1:0);
+			myUserLocal.SetUserDataValue(userDataLocal.ValueName((int)UserData.ValueNamesIndex.Email),eMailTextBox.Text);
+			myUserLocal.SetUserDataValue(userDataLocal.ValueName((int)UserData.ValueNamesIndex.LastName),NaamTextBox.Text);
+			myUserLocal.SetUserDataValue(userDataLocal.ValueName((int)UserData.ValueNamesIndex.FirstName),VoornaamTextBox.Text);
+			myUserLocal.SetUserDataValue(userDataLocal.ValueName((int)UserData.ValueNamesIndex.Address),AdresTextBox.Text);
+			myUserLocal.SetUserDataValue(userDataLocal.ValueName((int)UserData.ValueNamesIndex.PostCode),PostCodeTextBox.Text);
+			myUserLocal.SetUserDataValue(userDataLocal.ValueName((int)UserData.ValueNamesIndex.City),PlaatsTextBox.Text);
+			myUserLocal.SetUserDataValue(userDataLocal.ValueName((int)UserData.ValueNamesIndex.State),LandComboBox.Text);
+			myUserLocal.SetUserDataValue(userDataLocal.ValueName((int)UserData.ValueNamesIndex.Newsletter), NieuwsbriefCheckBox.Checked ? 1:0);
+			myUserLocal.SetUserDataValue(userDataLocal.ValueName((int)UserData.ValueNamesIndex.SavePassword), BewaarPaswoordCheckBox.Checked ? 1:0);
+			myUserLocal.SetUserDataValue(userDataLocal.ValueName((int)UserData.ValueNamesIndex.SendPCInfo), AgreeSendPCInfoCheckBox.Checked ? 1:0);
+			myUserLocal.SetUserDataValue(userDataLocal.ValueName((int)UserData.ValueNamesIndex.Online), OnLineRadioButton.Checked ? 1:0);
 			if (BewaarPaswoordCheckBox.Checked)
 			{
-				myUserLocal.SetUserDataValue(userDataLocal.ValueName((int)USERDATANAMES.PASSWORD), PaswoordTextBox.Text);
+				myUserLocal.SetUserDataValue(userDataLocal.ValueName((int)UserData.ValueNamesIndex.Password), PaswoordTextBox.Text);
 			}
 			else
 			{
-				myUserLocal.SetUserDataValue(userDataLocal.ValueName((int)USERDATANAMES.PASSWORD),"");
+				myUserLocal.SetUserDataValue(userDataLocal.ValueName((int)UserData.ValueNamesIndex.Password),"");
 			}
 			myUserLocal.SaveData();
-			myRegistryLocal.SetValue(productDataLocal.ValueName((int)PRODUCTDATANAMES.CODE),ReferentieTextBox.Text);
-			myRegistryLocal.SetValue(productDataLocal.ValueName((int)PRODUCTDATANAMES.CD),ProductNaamTextBox.Text);
-			myRegistryLocal.SetValue(productDataLocal.ValueName((int)PRODUCTDATANAMES.REFERENTIE),WinkelTextBox.Text);
-			myRegistryLocal.SetValue(productDataLocal.ValueName((int)PRODUCTDATANAMES.LASTMAIL),eMailTextBox.Text);
+			myRegistryLocal.SetValue(productDataLocal.ValueName((int)ProductData.ValueNamesIndex.Reference),ReferentieTextBox.Text);
+			myRegistryLocal.SetValue(productDataLocal.ValueName((int)ProductData.ValueNamesIndex.ProductName),ProductNaamTextBox.Text);
+			myRegistryLocal.SetValue(productDataLocal.ValueName((int)ProductData.ValueNamesIndex.ShopName),WinkelTextBox.Text);
+			myRegistryLocal.SetValue(productDataLocal.ValueName((int)ProductData.ValueNamesIndex.Email),eMailTextBox.Text);
 			myRegistryLocal.strPasswordLocal = PaswoordTextBox.Text;			
 		}
 
