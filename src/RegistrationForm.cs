@@ -573,13 +573,22 @@ namespace EvlaDor
 			this.PlaatsTextBox.Text = "";
 			this.PlaatsTextBox.Validating += new System.ComponentModel.CancelEventHandler(this.PlaatsTextBox_Validating);
 			// 
+			// LandComboBox
+			// 
+			this.LandComboBox.Items.AddRange(new object[] {"België", "Nederland", "Luxemburg", "Frankrijk", "Duitsland"});
+			this.LandComboBox.Location = new System.Drawing.Point(136, 328);
+			this.LandComboBox.Name = "LandComboBox";
+			this.LandComboBox.Size = new System.Drawing.Size(176, 21);
+			this.LandComboBox.TabIndex = 34;
+			this.LandComboBox.Validating += new System.ComponentModel.CancelEventHandler(this.LandComboBox_Validating);
+			// 
 			// PaswoordTextBox
 			// 
 			this.PaswoordTextBox.PasswordChar = '*';
 			this.PaswoordTextBox.Location = new System.Drawing.Point(136, 352);
 			this.PaswoordTextBox.Name = "PaswoordTextBox";
 			this.PaswoordTextBox.Size = new System.Drawing.Size(176, 20);
-			this.PaswoordTextBox.TabIndex = 34;
+			this.PaswoordTextBox.TabIndex = 35;
 			this.PaswoordTextBox.Text = "";
 			this.PaswoordTextBox.Validating += new System.ComponentModel.CancelEventHandler(this.PaswoordTextBox_Validating);
 			// 
@@ -589,29 +598,19 @@ namespace EvlaDor
 			this.Paswoord2TextBox.Location = new System.Drawing.Point(136, 376);
 			this.Paswoord2TextBox.Name = "Paswoord2TextBox";
 			this.Paswoord2TextBox.Size = new System.Drawing.Size(176, 20);
-			this.Paswoord2TextBox.TabIndex = 35;
+			this.Paswoord2TextBox.TabIndex = 36;
 			this.Paswoord2TextBox.Text = "";
 			this.Paswoord2TextBox.Validating += new System.ComponentModel.CancelEventHandler(this.Paswoord2TextBox_Validating);
 			// 
-			// SysInfoTextBox
+			// BewaarPaswoordCheckBox
 			// 
-			this.SysInfoTextBox.Multiline = true;
-			this.SysInfoTextBox.ReadOnly = true;
-			this.SysInfoTextBox.ScrollBars = System.Windows.Forms.ScrollBars.Vertical;
-			this.SysInfoTextBox.Location = new System.Drawing.Point(336, 304);
-			this.SysInfoTextBox.Name = "SysInfoTextBox";
-			this.SysInfoTextBox.Size = new System.Drawing.Size(296, 92);
-			this.SysInfoTextBox.TabIndex = 36;
-			this.SysInfoTextBox.Text = "";
-			// 
-			// LandComboBox
-			// 
-			this.LandComboBox.Items.AddRange(new object[] {"België", "Nederland", "Luxemburg", "Frankrijk", "Duitsland"});
-			this.LandComboBox.Location = new System.Drawing.Point(136, 328);
-			this.LandComboBox.Name = "LandComboBox";
-			this.LandComboBox.Size = new System.Drawing.Size(176, 21);
-			this.LandComboBox.TabIndex = 37;
-			this.LandComboBox.Validating += new System.ComponentModel.CancelEventHandler(this.LandComboBox_Validating);
+			this.BewaarPaswoordCheckBox.BackColor = System.Drawing.Color.Transparent;
+			this.BewaarPaswoordCheckBox.ForeColor = System.Drawing.Color.White;
+			this.BewaarPaswoordCheckBox.Location = new System.Drawing.Point(136, 400);
+			this.BewaarPaswoordCheckBox.Name = "BewaarPaswoordCheckBox";
+			this.BewaarPaswoordCheckBox.Size = new System.Drawing.Size(176, 20);
+			this.BewaarPaswoordCheckBox.TabIndex = 37;
+			this.BewaarPaswoordCheckBox.Text = "Bewaar paswoord";
 			// 
 			// OnLineRadioButton
 			// 
@@ -646,16 +645,6 @@ namespace EvlaDor
 			this.NieuwsbriefCheckBox.Text = "Ik wens de nieuwsbrief te ontvangen.";
 			this.NieuwsbriefCheckBox.CheckedChanged += new System.EventHandler(this.NieuwsbriefCheckBox_CheckedChanged);
 			// 
-			// BewaarPaswoordCheckBox
-			// 
-			this.BewaarPaswoordCheckBox.BackColor = System.Drawing.Color.Transparent;
-			this.BewaarPaswoordCheckBox.ForeColor = System.Drawing.Color.White;
-			this.BewaarPaswoordCheckBox.Location = new System.Drawing.Point(136, 400);
-			this.BewaarPaswoordCheckBox.Name = "BewaarPaswoordCheckBox";
-			this.BewaarPaswoordCheckBox.Size = new System.Drawing.Size(176, 20);
-			this.BewaarPaswoordCheckBox.TabIndex = 41;
-			this.BewaarPaswoordCheckBox.Text = "Bewaar paswoord";
-			// 
 			// AgreeSendPCInfoCheckBox
 			// 
 			this.AgreeSendPCInfoCheckBox.BackColor = System.Drawing.Color.Transparent;
@@ -663,9 +652,20 @@ namespace EvlaDor
 			this.AgreeSendPCInfoCheckBox.Location = new System.Drawing.Point(336, 280);
 			this.AgreeSendPCInfoCheckBox.Name = "AgreeSendPCInfoCheckBox";
 			this.AgreeSendPCInfoCheckBox.Size = new System.Drawing.Size(296, 20);
-			this.AgreeSendPCInfoCheckBox.TabIndex = 42;
+			this.AgreeSendPCInfoCheckBox.TabIndex = 41;
 			this.AgreeSendPCInfoCheckBox.Text = "Stuur deze systeeminformatie mee.";
 			this.AgreeSendPCInfoCheckBox.CheckedChanged += new System.EventHandler(this.AgreeSendPCInfoCheckBox_CheckedChanged);
+			// 
+			// SysInfoTextBox
+			// 
+			this.SysInfoTextBox.Multiline = true;
+			this.SysInfoTextBox.ReadOnly = true;
+			this.SysInfoTextBox.ScrollBars = System.Windows.Forms.ScrollBars.Vertical;
+			this.SysInfoTextBox.Location = new System.Drawing.Point(336, 304);
+			this.SysInfoTextBox.Name = "SysInfoTextBox";
+			this.SysInfoTextBox.Size = new System.Drawing.Size(296, 92);
+			this.SysInfoTextBox.TabIndex = 42;
+			this.SysInfoTextBox.Text = "";
 			// 
 			// linkLabel1
 			// 
