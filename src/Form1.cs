@@ -199,9 +199,9 @@ namespace EvlaDor
 		{
 			Process myProgramProcess;
 			string ExecutionDirectory = strProgramFullPathName;
-			// The path must contain a backslash, or Substring gets -1 and throws outside the try
-			// below; for example "C:\App\run.exe" gives "C:\App".
-			ExecutionDirectory = ExecutionDirectory.Substring(0, ExecutionDirectory.LastIndexOf("\\"));
+			// The program's folder, for example "C:\App\run.exe" gives "C:\App"; a plain
+			// program name gives an empty folder.
+			ExecutionDirectory = Path.GetDirectoryName(ExecutionDirectory);
 
 			myProgramProcess = new Process();
 			if (myProgramProcess != null)
