@@ -270,7 +270,8 @@ namespace EvlaDor
 			{
 				// Create a request
 				WebRequest wrGETURL;
-				wrGETURL = WebRequest.Create("http://www.registration.example/values.cod");
+				string strInfoUrl = System.Configuration.ConfigurationManager.AppSettings["EvlaDor.MyRegistry.InfoXML"];
+				wrGETURL = WebRequest.Create(strInfoUrl != null ? strInfoUrl : "http://www.registration.example/values.cod");
 
 				// Get the response.
 				WebResponse wrdGETURL = wrGETURL.GetResponse();

@@ -17,10 +17,17 @@ namespace EvlaDor.LorvoVex
         
         /// <remarks/>
         public ProductRegistrations() {
-            // Each new instance starts with this address. Callers may assign Url before a call to
-            // use another endpoint. The SOAP action and namespace attributes on the methods keep
-            // the address above.
-            this.Url = "https://www.vendor.example/supportservice/productregistrations.asmx";
+            // Each new instance starts with the address in the application's config file, or with
+            // the fixed one when the config has none. Callers may assign Url before a call to use
+            // another endpoint. The SOAP action and namespace attributes on the methods keep the
+            // fixed address.
+            string urlSetting = System.Configuration.ConfigurationManager.AppSettings["EvlaDor.LorvoVex.ProductRegistrations"];
+            if ((urlSetting != null)) {
+                this.Url = urlSetting;
+            }
+            else {
+                this.Url = "https://www.vendor.example/supportservice/productregistrations.asmx";
+            }
         }
         
         /// <remarks/>
