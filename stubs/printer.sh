@@ -1,0 +1,8 @@
+#!/usr/bin/env bash
+# Printer stand-in from Debian's packages (cups-daemon, cups-client, printer-driver-cups-pdf):
+# starts cupsd when it isn't running and makes a PDF queue the default; pages land in ~/PDF.
+set -e
+pgrep -x cupsd >/dev/null || cupsd
+for i in $(seq 20); do lpstat -r >/dev/null 2>&1 && break; sleep 0.5; done
+lpstat -p PDF >/dev/null 2>&1 || lpadmin -p PDF -v cups-pdf:/ -m lsb/usr/cups-pdf/CUPS-PDF_noopt.ppd -E
+lpadmin -d PDF
