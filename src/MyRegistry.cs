@@ -779,9 +779,10 @@ namespace EvlaDor
 				ev.Graphics.DrawString(strTemp.Replace(";","\n"), fnt1, Brushes.Black, 95, 740);
 				strSize = ev.Graphics.MeasureString(strTemp.Replace(";","\n"), fnt1);
 				ev.Graphics.DrawString("Memory: " + sysinfo.GetInfo("Memory").Trim(), fnt1, Brushes.Black, 95, 740+5+strSize.Height);
-				ev.Graphics.DrawString("Drives:\t"+sysinfo.GetInfo("Drives").Replace(";","\n\t"), fnt1, Brushes.Black, 95, 740+25+strSize.Height);
+				float fDrivesTop = 740+25+strSize.Height;
+				ev.Graphics.DrawString("Drives:\t"+sysinfo.GetInfo("Drives").Replace(";","\n\t"), fnt1, Brushes.Black, 95, fDrivesTop);
 				strSize = ev.Graphics.MeasureString("Drives:\t"+sysinfo.GetInfo("Drives").Replace(";","\n\t"), fnt1);
-				ev.Graphics.DrawString("Graphics:"+sysinfo.GetInfo("Graphics").Replace(";","\n\t"), fnt1, Brushes.Black, 95, 740+35+strSize.Height);
+				ev.Graphics.DrawString("Graphics:"+sysinfo.GetInfo("Graphics").Replace(";","\n\t"), fnt1, Brushes.Black, 95, fDrivesTop+10+strSize.Height);
 			}
 
 			// Bottom right
