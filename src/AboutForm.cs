@@ -17,7 +17,8 @@ namespace EvlaDor
 		public AboutForm()
 		{
 			InitializeComponent();
-			NameLabel.Text = Application.ProductName + "\nVersie " + Application.ProductVersion;
+			System.Reflection.AssemblyName program = typeof(AboutForm).Assembly.GetName();
+			NameLabel.Text = program.Name + "\nVersie " + program.Version;
 		}
 
 		protected override void Dispose( bool disposing )
