@@ -128,6 +128,18 @@ namespace EvlaDor.Tests
 		}
 	}
 
+	public static class Wait
+	{
+		/// <summary>Polls every tenth of a second, at most tenths times, until done answers true.</summary>
+		public static void Until(int tenths, Func<bool> done)
+		{
+			for (int i = 0; i < tenths && !done(); i++)
+			{
+				System.Threading.Thread.Sleep(100);
+			}
+		}
+	}
+
 	/// <summary>A product and its user as the launcher and an earlier run leave them in the registry.</summary>
 	public class Product
 	{

@@ -147,15 +147,6 @@ namespace EvlaDor.Tests
 			}
 		}
 
-		/// <summary>Each address is written by its own browser process: waits for it before the next.</summary>
-		static void WaitForLines(string log, int count)
-		{
-			for (int i = 0; i < 50 && File.ReadAllLines(log).Length < count; i++)
-			{
-				System.Threading.Thread.Sleep(100);
-			}
-		}
-
 		[Test]
 		public void NewsletterLinkOpensTheStoredAddressElseTheDefault()
 		{
@@ -164,10 +155,11 @@ namespace EvlaDor.Tests
 			Environment.SetEnvironmentVariable("PATH", Product.StubsFolder + ":" + Environment.GetEnvironmentVariable("PATH"));
 			LinkLabel link = Dialogs.Control<LinkLabel>(form, "linkLabel1");
 			Dialogs.Raise(link, "OnLinkClicked", new LinkLabelLinkClickedEventArgs(link.Links[0]));
-			WaitForLines(log, 1);
+			// Each address is written by its own browser process: the first before the next click.
+			Wait.Until(50, delegate { return File.ReadAllLines(log).Length >= 1; });
 			product.User.SetUserDataValue(product.UserData.ValueName((int)UserData.ValueNamesIndex.NewsletterLink), "http://www.ellelix.example/nl/mei.htm");
 			Dialogs.Raise(link, "OnLinkClicked", new LinkLabelLinkClickedEventArgs(link.Links[0]));
-			WaitForLines(log, 2);
+			Wait.Until(50, delegate { return File.ReadAllLines(log).Length >= 2; });
 			CollectionAssert.AreEqual(new string[] { "http://www.ellelix.example/nl/nieuwsbrief/22_nieuwsbriefjuli2003-1.htm", "http://www.ellelix.example/nl/mei.htm" }, File.ReadAllLines(log));
 		}
 	}

@@ -46,18 +46,18 @@ namespace EvlaDor.Tests
 			Process server = Process.Start("mono", string.Join(" ", new string[] {
 				Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "RegistrationServer.exe"), Port.ToString(),
 				Path.Combine(Product.StubsFolder, "values.xml"), calls }));
-			for (int i = 0; i < 100; i++)
+			Wait.Until(100, delegate
 			{
 				try
 				{
 					new TcpClient("127.0.0.1", Port).Close();
-					break;
+					return true;
 				}
 				catch (SocketException)
 				{
-					Thread.Sleep(100);
+					return false;
 				}
-			}
+			});
 			return server;
 		}
 
@@ -117,11 +117,11 @@ namespace EvlaDor.Tests
 			}
 			Assert.IsTrue(product.Registry.IsRegistered());
 			string sheet = null;
-			for (int i = 0; i < 300 && sheet == null; i++)
+			Wait.Until(300, delegate
 			{
-				Thread.Sleep(100);
 				sheet = Directory.GetFiles(folder).FirstOrDefault(delegate(string file) { return File.GetLastWriteTime(file) > start; });
-			}
+				return sheet != null;
+			});
 			Assert.IsNotNull(sheet, "no PDF printed");
 			Thread.Sleep(1000);
 			Process text = Process.Start(new ProcessStartInfo("pdftotext", "\"" + sheet + "\" -") { UseShellExecute = false, RedirectStandardOutput = true });

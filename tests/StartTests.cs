@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using System.Reflection;
-using System.Threading;
 using System.Windows.Forms;
 using NUnit.Framework;
 using EvlaDor;
@@ -39,10 +38,7 @@ namespace EvlaDor.Tests
 				dialogs.Messages.Clear();
 
 				Product.RunMain(product.Reference, program);
-				for (int i = 0; i < 100 && !File.Exists(marker); i++)
-				{
-					Thread.Sleep(100);
-				}
+				Wait.Until(100, delegate { return File.Exists(marker); });
 				Application.DoEvents();
 				Assert.IsTrue(File.Exists(marker), "the program was not started");
 				Assert.IsEmpty(dialogs.Messages);
