@@ -1,5 +1,7 @@
 using System;
 using System.Net;
+using System.Security.Cryptography;
+using System.Text;
 using System.Windows.Forms;
 using Microsoft.Win32;
 
@@ -14,7 +16,7 @@ namespace EvlaDor
 	{
 		/// <summary>
 		/// String array that is used to store textual control values, retrieved from or to
-		/// be stored in Windown Registry.
+		/// be stored in Windown Registry. The password is kept encrypted for this user.
 		/// </summary>
 		private string [] strValue = new string [] {"", "", "", "", "", "", "", "", "", "", "", ""};
 		/// <summary>
@@ -107,7 +109,7 @@ namespace EvlaDor
 		{
 			for (int i=0; i<12; i++)
 				if (strValueNameP.CompareTo(userData.ValueName(i))==0)
-					return strValue [i];
+					return i==(int)UserData.ValueNamesIndex.Password ? Unprotect(strValue [i]) : strValue [i];
 			return null;
 		}// method GetUserDataValue
 
@@ -140,7 +142,7 @@ namespace EvlaDor
 				{
 					// Only the in-memory copy changes; nothing reaches the registry until SaveData
 					// runs.
-					strValue [i]=strValueP;
+					strValue [i]=i==(int)UserData.ValueNamesIndex.Password ? Protect(strValueP) : strValueP;
 					return true;
 				}
 			return false;
@@ -202,6 +204,31 @@ namespace EvlaDor
 			// True is returned even when a key could not be opened.
 			return true;
 		}// method SaveData
+
+
+		/// <summary>
+		/// Encrypts a value for the current user with the system's data protection (DPAPI).
+		/// </summary>
+		private static string Protect(string strValueP)
+		{
+			return Convert.ToBase64String(ProtectedData.Protect(Encoding.UTF8.GetBytes(strValueP), null, DataProtectionScope.CurrentUser));
+		}
+
+
+		/// <summary>
+		/// Decrypts a value written by Protect; one it can't decrypt, such as an empty one, gives "".
+		/// </summary>
+		private static string Unprotect(string strValueP)
+		{
+			try
+			{
+				return Encoding.UTF8.GetString(ProtectedData.Unprotect(Convert.FromBase64String(strValueP), null, DataProtectionScope.CurrentUser));
+			}
+			catch
+			{
+				return "";
+			}
+		}
 
 
 		// destructor for class MyUser.

@@ -48,6 +48,10 @@ namespace EvlaDor.Tests
 			Assert.AreEqual("België", Text("LandComboBox"));
 			Assert.AreEqual("geheim", Text("PaswoordTextBox"));
 			Assert.AreEqual("geheim", Text("Paswoord2TextBox"));
+			// The kept password is not in the registry as plain text.
+			string stored = (string)Microsoft.Win32.Registry.CurrentUser.OpenSubKey(product.UserData.RegistryPath)
+				.GetValue(product.UserData.ValueName((int)UserData.ValueNamesIndex.Password));
+			StringAssert.DoesNotContain("geheim", stored);
 			Assert.AreEqual(product.Reference, Text("ReferentieTextBox"));
 			Assert.AreEqual("Rekenen met C#", Text("ProductNaamTextBox"));
 			Assert.AreEqual("Boekhandel Noord", Text("WinkelTextBox"));
