@@ -391,7 +391,7 @@ namespace EvlaDor
 				}
 			}
 
-			if ((PaswoordTextBox.Text.Length == 0) || (Paswoord2TextBox.Text.Length == 0))
+			if ((PaswoordTextBox.Text.Length == 0) || (Paswoord2TextBox.Text.Length == 0) || (PaswoordTextBox.Text != Paswoord2TextBox.Text))
 			{
 				PaswoordTextBox.BackColor = Color.Red;
 				Paswoord2TextBox.BackColor = Color.Red;

@@ -88,6 +88,13 @@ namespace EvlaDor.Tests
 				Assert.IsTrue(form.IsAllFieldsFilled());
 				Assert.IsEmpty(dialogs.Messages);
 
+				// The repeated password must be the same, letter case included.
+				Type("Paswoord2TextBox", "Geheim");
+				Assert.IsFalse(form.IsAllFieldsFilled());
+				Assert.AreEqual(new string[] { "Volgende velden zijn niet correct of niet ingevuld:\n"
+					+ "\tPaswoord (er wordt onderscheid gemaakt tussen kleine letters en hoofdletters)" }, dialogs.Messages);
+				dialogs.Messages.Clear();
+
 				Type("PlaatsTextBox", "");
 				Type("eMailTextBox", "jan.example.org");
 				Type("Paswoord2TextBox", "");
