@@ -479,6 +479,7 @@ namespace EvlaDor
 			}
 			catch
 			{
+				registrationProcessForm.Dispose();
 				RegistrationResultForm ressForm = new RegistrationResultForm();
 				ressForm.MessageLabel.Image = ressForm.ResultNegativePictureBox.Image;
 				ressForm.MessageLabel.Text = strMessage3;
@@ -510,6 +511,7 @@ namespace EvlaDor
 				}
 				catch
 				{
+					registrationProcessForm.Dispose();
 					ressForm = new RegistrationResultForm();
 					ressForm.MessageLabel.Image = ressForm.ResultNegativePictureBox.Image;
 					ressForm.MessageLabel.Text = strMessage3;
@@ -543,6 +545,7 @@ namespace EvlaDor
 				}
 				catch
 				{
+					registrationProcessForm.Dispose();
 					ressForm1 = new RegistrationResultForm();
 					ressForm1.MessageLabel.Image = ressForm1.ResultNegativePictureBox.Image;
 					ressForm1.MessageLabel.Text = strMessage3;
@@ -550,6 +553,7 @@ namespace EvlaDor
 					return;
 				}
 				// Result
+				registrationProcessForm.Dispose();
 				SetValue(productDataLocal.ValueName(6), 1);
 				RegistrationResultForm resForm = new RegistrationResultForm();
 				resForm.MessageLabel.Image = resForm.ResultSuccessfullPictureBox.Image;
@@ -637,7 +641,7 @@ namespace EvlaDor
 					resForm.MessageLabel.Text = strMessage7;
 					resForm.ShowDialog();
 				}
-
+				updateform.Dispose();
 			}
 			else
 			{

@@ -72,6 +72,7 @@ namespace EvlaDor.Tests
 				using (Dialogs dialogs = Register(product, null))
 				{
 					CollectionAssert.AreEqual(new string[] { "Het product is geregistreerd." }, dialogs.Messages);
+					Assert.IsEmpty(Application.OpenForms.OfType<RegistrationProcessForm>().ToArray(), "progress forms left open");
 				}
 			}
 			finally
@@ -99,6 +100,7 @@ namespace EvlaDor.Tests
 			using (Dialogs dialogs = Register(product, null))
 			{
 				CollectionAssert.AreEqual(new string[] { "Er is geen internet verbinding." }, dialogs.Messages);
+				Assert.IsEmpty(Application.OpenForms.OfType<RegistrationProcessForm>().ToArray(), "progress form left open");
 			}
 			Assert.IsFalse(product.Registry.IsRegistered());
 		}
