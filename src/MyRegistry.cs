@@ -271,7 +271,7 @@ namespace EvlaDor
 				// Create a request
 				WebRequest wrGETURL;
 				string strInfoUrl = System.Configuration.ConfigurationManager.AppSettings["EvlaDor.MyRegistry.InfoXML"];
-				wrGETURL = WebRequest.Create(strInfoUrl != null ? strInfoUrl : "http://www.registration.example/values.cod");
+				wrGETURL = WebRequest.Create(strInfoUrl != null ? strInfoUrl : "https://www.registration.example/values.cod");
 
 				// Get the response.
 				WebResponse wrdGETURL = wrGETURL.GetResponse();
