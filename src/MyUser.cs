@@ -235,8 +235,15 @@ namespace EvlaDor
 		~MyUser()
 		{
 			// The finalizer runs on the finalizer thread at an unpredictable time, and the
-			// registry write may not happen at all if the process ends first.
-			SaveData ();
+			// registry write may not happen at all if the process ends first; one that the
+			// ending runtime refuses must not end the process with an error.
+			try
+			{
+				SaveData ();
+			}
+			catch
+			{
+			}
 		}
 
 	}

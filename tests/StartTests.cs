@@ -1,4 +1,5 @@
 using System;
+using System.Diagnostics;
 using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
@@ -43,6 +44,11 @@ namespace EvlaDor.Tests
 				Assert.IsTrue(File.Exists(marker), "the program was not started");
 				Assert.IsEmpty(dialogs.Messages);
 			}
+			// Started as the launcher starts it, the program also ends without an error.
+			Process run = Process.Start(new ProcessStartInfo("mono", "EvlaDor.exe " + product.Reference + " " + program)
+				{ UseShellExecute = false, WorkingDirectory = AppDomain.CurrentDomain.BaseDirectory });
+			Assert.IsTrue(run.WaitForExit(30000));
+			Assert.AreEqual(0, run.ExitCode);
 		}
 
 		[Test]
