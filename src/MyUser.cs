@@ -201,8 +201,8 @@ namespace EvlaDor
 			
 				currentUserKey.Close ();
 			}
-			// True is returned even when a key could not be opened.
-			return true;
+			// False is returned when the key could not be opened.
+			return myApplicationKey!=null;
 		}// method SaveData
 
 
