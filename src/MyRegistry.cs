@@ -699,6 +699,7 @@ namespace EvlaDor
 			if(img != null)
 			{
 				ev.Graphics.DrawImage(img, 82, 62, 200, 75);
+				img.Dispose();
 			}
 			FontStyle fs = (FontStyle)((int)FontStyle.Bold);
 

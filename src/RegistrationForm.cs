@@ -880,6 +880,7 @@ namespace EvlaDor
 				proc.StartInfo.Arguments = "http://www.contoso.example";
 				proc.StartInfo.WindowStyle = ProcessWindowStyle.Normal;
 				proc.Start();
+				proc.Dispose();
 			}
 		}
 
@@ -892,6 +893,7 @@ namespace EvlaDor
 				proc.StartInfo.Arguments = "http://www.contoso.example/support/default.asp";
 				proc.StartInfo.WindowStyle = ProcessWindowStyle.Normal;
 				proc.Start();
+				proc.Dispose();
 			}
 		}
 
@@ -904,6 +906,7 @@ namespace EvlaDor
 				proc.StartInfo.Arguments = "http://www.contoso.example/account/default.asp";
 				proc.StartInfo.WindowStyle = ProcessWindowStyle.Normal;
 				proc.Start();
+				proc.Dispose();
 			}
 		}
 
@@ -922,6 +925,7 @@ namespace EvlaDor
 				{
 					components.Dispose();
 				}
+				notIcon.Dispose();
 			}
 			base.Dispose(disposing);
 		}

@@ -231,6 +231,7 @@ namespace EvlaDor
 		{
 			AboutForm aboutForm = new AboutForm(); 
 			aboutForm.ShowDialog();
+			aboutForm.Dispose();
 		}
 
 		private void AboutNormalPictureBox_MouseEnter(object sender, System.EventArgs e)

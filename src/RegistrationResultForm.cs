@@ -177,6 +177,7 @@ namespace EvlaDor
 		{
 			AboutForm aboutForm = new AboutForm();
 			aboutForm.ShowDialog();
+			aboutForm.Dispose();
 		}
 		private void AboutNormalPictureBox_MouseEnter(object sender, EventArgs e)
 		{

@@ -78,6 +78,7 @@ namespace EvlaDor
 				}
 				pr.StartInfo.WindowStyle = ProcessWindowStyle.Normal;
 				pr.Start();
+				pr.Dispose();
 			}
 		}
 
@@ -560,6 +561,7 @@ namespace EvlaDor
 		{
 			AboutForm aboutf = new AboutForm();
 			aboutf.ShowDialog();
+			aboutf.Dispose();
 		}
 
 		private void RegistrationForm_Load(object sender, System.EventArgs e)
@@ -579,6 +581,7 @@ namespace EvlaDor
 			Graphics graphics = Graphics.FromHwnd(iCurrentHandle);
 		
 			xScreenResolution = (float)96.0 / graphics.DpiY;
+			graphics.Dispose();
 			
 			for (int i = 0; i < Controls.Count; i++)
 			{
@@ -596,6 +599,7 @@ namespace EvlaDor
 				pr.StartInfo.Arguments = "http://www.ellelix.example/account/account.aspx";
 				pr.StartInfo.WindowStyle = ProcessWindowStyle.Normal;
 				pr.Start();
+				pr.Dispose();
 			}
 		}
 
