@@ -263,7 +263,7 @@ namespace EvlaDor
 
 		public bool LoadInfoXML()
 		{
-			System.Windows.Forms.Cursor cursor = System.Windows.Forms.Cursors.WaitCursor;
+			System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
 			string strMemXML = "";
 
 			try
@@ -301,12 +301,8 @@ namespace EvlaDor
 				cs.Close();
 				decryptedData.Close();
 				objStreamGET.Close();
-				// Make a char buffer
-				char[] charBuffer = new char[buf.Length];		
-				for(int iK = 0; iK < buf.Length ; iK++)
-				{
-					charBuffer[iK] = Convert.ToChar(buf[iK]);
-				}
+				// Make a char buffer from the file's UTF-8
+				char[] charBuffer = System.Text.Encoding.UTF8.GetChars(buf);
 				// Process
 				for(int iK = 0; iK < charBuffer.Length ; iK++)
 				{
@@ -315,7 +311,8 @@ namespace EvlaDor
 				// Create an XmlDocument from the XML file. 
 				if(strMemXML[0] != '<')
 				{
-					strMemXML = strMemXML.Remove(0,3);
+					// The byte order mark
+					strMemXML = strMemXML.Remove(0,1);
 				}
 				XmlDocument doc=new XmlDocument();
 				doc.XmlResolver = null;
@@ -436,6 +433,7 @@ namespace EvlaDor
 			}
 			catch (XmlException exc)
 			{
+				System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.Default;
 				RegistrationResultForm ressForm = new RegistrationResultForm();
 				ressForm.Text = "XML exception error";
 				ressForm.MessageLabel.Image = ressForm.ResultNegativePictureBox.Image;
@@ -448,6 +446,7 @@ namespace EvlaDor
 			}
 			catch
 			{
+				System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.Default;
 				RegistrationResultForm ressForm = new RegistrationResultForm();
 				ressForm.Text = "Connecting error";
 				ressForm.MessageLabel.Image = ressForm.ResultNegativePictureBox.Image;
@@ -456,7 +455,7 @@ namespace EvlaDor
 				return false;
 			}
 			
-			cursor = System.Windows.Forms.Cursors.Default;
+			System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.Default;
 			return true;
 		}
 
