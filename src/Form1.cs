@@ -210,16 +210,18 @@ namespace EvlaDor
 				myProgramProcess.StartInfo.FileName = strProgramFullPathName;
 				myProgramProcess.StartInfo.WindowStyle = ProcessWindowStyle.Normal;
 
+				bool bStarted = false;
 				try
 				{
-					myProgramProcess.Start(); 
-					// An exception from either Start or WaitForInputIdle shows the same not-found
-					// message.
+					bStarted = myProgramProcess.Start(); 
+					// WaitForInputIdle also throws for a started program without a window; only
+					// a failed Start shows the not-found message.
 					myProgramProcess.WaitForInputIdle();
 				}
 				catch
 				{
-					MessageBox.Show("Can't find the program:\n" + strProgramFullPathName);
+					if (!bStarted)
+						MessageBox.Show("Can't find the program:\n" + strProgramFullPathName);
 				}
 			}
 		}
