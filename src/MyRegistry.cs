@@ -173,7 +173,7 @@ namespace EvlaDor
 
 		public bool IsRegistered()
 		{
-			if(GetValueInt(productDataLocal.ValueName(6)) > 0)
+			if(GetValueInt(productDataLocal.ValueName((int)ProductData.ValueNamesIndex.Registered)) > 0)
 			{
 				return true;
 			}
@@ -185,7 +185,7 @@ namespace EvlaDor
 		public bool IsItTimeToRemember()
 		{
 			bool bReturn = false;
-			string strDate = GetValue(productDataLocal.ValueName(3));
+			string strDate = GetValue(productDataLocal.ValueName((int)ProductData.ValueNamesIndex.RemindDate));
 			DateTime dtDate = new DateTime(1,1,1,0,0,0);
 			DateTime dtNow = DateTime.Now;
 			try
@@ -203,7 +203,7 @@ namespace EvlaDor
 		
 		public string GetValue(String strValueName)
 		{
-			if(strValueName.CompareTo(productDataLocal.ValueName(5))==0)
+			if(strValueName.CompareTo(productDataLocal.ValueName((int)ProductData.ValueNamesIndex.Reference))==0)
 			{
 				return strReference;
 			}
@@ -233,7 +233,7 @@ namespace EvlaDor
 		
 		public bool SetValue(String strValueName, String strValue)
 		{
-			if(strValueName.CompareTo(productDataLocal.ValueName(5))==0)
+			if(strValueName.CompareTo(productDataLocal.ValueName((int)ProductData.ValueNamesIndex.Reference))==0)
 			{
 			}
 			else
@@ -406,7 +406,7 @@ namespace EvlaDor
 					if(node.Name.CompareTo("newsletter") == 0)
 					{
 						this.strNewsletterExample = node.InnerText;						
-						myUserLocal.SetUserDataValue(userDataLocal.ValueName(10), strNewsletterExample);
+						myUserLocal.SetUserDataValue(userDataLocal.ValueName((int)UserData.ValueNamesIndex.NewsletterLink), strNewsletterExample);
 						myUserLocal.SaveData();
 					}
 					if(node.Name.CompareTo("ads") == 0)
@@ -492,19 +492,19 @@ namespace EvlaDor
 				{
 					productRegistration.RegisterProduct(
 						strReference
-						, GetValue(productDataLocal.ValueName(0))
+						, GetValue(productDataLocal.ValueName((int)ProductData.ValueNamesIndex.ShopName))
 						, this.strPasswordLocal
-						, myUserLocal.GetUserDataValue(userDataLocal.ValueName(6))
-						, myUserLocal.GetUserDataValue(userDataLocal.ValueName(1))
-						, myUserLocal.GetUserDataValue(userDataLocal.ValueName(0))
-						, myUserLocal.GetUserDataValue(userDataLocal.ValueName(2)).Replace("'", "''")
-						, myUserLocal.GetUserDataValue(userDataLocal.ValueName(3))
-						, myUserLocal.GetUserDataValue(userDataLocal.ValueName(4)).Replace("'", "''")
-						, myUserLocal.GetUserDataValue(userDataLocal.ValueName(5))
+						, myUserLocal.GetUserDataValue(userDataLocal.ValueName((int)UserData.ValueNamesIndex.Email))
+						, myUserLocal.GetUserDataValue(userDataLocal.ValueName((int)UserData.ValueNamesIndex.FirstName))
+						, myUserLocal.GetUserDataValue(userDataLocal.ValueName((int)UserData.ValueNamesIndex.LastName))
+						, myUserLocal.GetUserDataValue(userDataLocal.ValueName((int)UserData.ValueNamesIndex.Address)).Replace("'", "''")
+						, myUserLocal.GetUserDataValue(userDataLocal.ValueName((int)UserData.ValueNamesIndex.PostCode))
+						, myUserLocal.GetUserDataValue(userDataLocal.ValueName((int)UserData.ValueNamesIndex.City)).Replace("'", "''")
+						, myUserLocal.GetUserDataValue(userDataLocal.ValueName((int)UserData.ValueNamesIndex.State))
 						, ""
 						, ""
 						, ""
-						, myUserLocal.GetUserDataValueInt(userDataLocal.ValueName(12)) == 1
+						, myUserLocal.GetUserDataValueInt(userDataLocal.ValueName((int)UserData.ValueNamesIndex.Newsletter)) == 1
 						, "reg_program"
 						);
 				}
@@ -524,13 +524,13 @@ namespace EvlaDor
 				try	{
 					productRegistration.RegisterPCInfo(
 						strPasswordLocal,
-						myUserLocal.GetUserDataValue(userDataLocal.ValueName(6)),
-						myUserLocal.GetUserDataValue(userDataLocal.ValueName(1)),
-						myUserLocal.GetUserDataValue(userDataLocal.ValueName(0)),
-						myUserLocal.GetUserDataValue(userDataLocal.ValueName(2)).Replace("'", "''"),
-						myUserLocal.GetUserDataValue(userDataLocal.ValueName(3)),
-						myUserLocal.GetUserDataValue(userDataLocal.ValueName(4)).Replace("'", "''"),
-						myUserLocal.GetUserDataValue(userDataLocal.ValueName(5)),
+						myUserLocal.GetUserDataValue(userDataLocal.ValueName((int)UserData.ValueNamesIndex.Email)),
+						myUserLocal.GetUserDataValue(userDataLocal.ValueName((int)UserData.ValueNamesIndex.FirstName)),
+						myUserLocal.GetUserDataValue(userDataLocal.ValueName((int)UserData.ValueNamesIndex.LastName)),
+						myUserLocal.GetUserDataValue(userDataLocal.ValueName((int)UserData.ValueNamesIndex.Address)).Replace("'", "''"),
+						myUserLocal.GetUserDataValue(userDataLocal.ValueName((int)UserData.ValueNamesIndex.PostCode)),
+						myUserLocal.GetUserDataValue(userDataLocal.ValueName((int)UserData.ValueNamesIndex.City)).Replace("'", "''"),
+						myUserLocal.GetUserDataValue(userDataLocal.ValueName((int)UserData.ValueNamesIndex.State)),
 						"",
 						"",
 						"",
@@ -553,7 +553,7 @@ namespace EvlaDor
 				}
 				// Result
 				registrationProcessForm.Dispose();
-				SetValue(productDataLocal.ValueName(6), 1);
+				SetValue(productDataLocal.ValueName((int)ProductData.ValueNamesIndex.Registered), 1);
 				RegistrationResultForm resForm = new RegistrationResultForm();
 				resForm.MessageLabel.Image = resForm.ResultSuccessfullPictureBox.Image;
 				resForm.MessageLabel.Text = strMessage5;
@@ -608,7 +608,7 @@ namespace EvlaDor
 		{
 			Process[] myProcesses;
 			myProcesses = Process.GetProcessesByName("ElleLix Setup");
-			if (myUserLocal.GetUserDataValueInt(userDataLocal.ValueName(15)) > 0)
+			if (myUserLocal.GetUserDataValueInt(userDataLocal.ValueName((int)UserData.ValueNamesIndex.Online)) > 0)
 			{
 				RegistrationProcessForm updateform = new RegistrationProcessForm();
 				updateform.Text = "Settings updating ...";
@@ -661,7 +661,7 @@ namespace EvlaDor
 						// Print
 						printDocument.Print();	
 						// Inform
-						SetValue(productDataLocal.ValueName(6), 1);
+						SetValue(productDataLocal.ValueName((int)ProductData.ValueNamesIndex.Registered), 1);
 						RegistrationResultForm resForm = new RegistrationResultForm();
 						resForm.Text = "Product registratie";
 						resForm.MessageLabel.Text = strMessage8;
@@ -707,8 +707,8 @@ namespace EvlaDor
 			ev.Graphics.DrawString(strPrint01, fnt1, Brushes.Black, 290, 90);
 			fs = (FontStyle)((int)FontStyle.Bold);
 			fnt1 = new Font(strFont, 15, fs);
-			SizeF strSize = ev.Graphics.MeasureString(strPrint02 + GetValue(productDataLocal.ValueName(1)), fnt1);
-			ev.Graphics.DrawString(strPrint02 + GetValue(productDataLocal.ValueName(1)), fnt1, Brushes.Black, 423-(strSize.Width/2), 160);
+			SizeF strSize = ev.Graphics.MeasureString(strPrint02 + GetValue(productDataLocal.ValueName((int)ProductData.ValueNamesIndex.ProductName)), fnt1);
+			ev.Graphics.DrawString(strPrint02 + GetValue(productDataLocal.ValueName((int)ProductData.ValueNamesIndex.ProductName)), fnt1, Brushes.Black, 423-(strSize.Width/2), 160);
 			fs = (FontStyle)((int)FontStyle.Regular);
 			fnt1 = new Font(strFont, 8, fs);
 			ev.Graphics.DrawString(strPrint03, fnt1, Brushes.Black, 100, 200);
@@ -744,21 +744,21 @@ namespace EvlaDor
 			fs = (FontStyle)((int)FontStyle.Italic);
 			fnt1 = new Font(strFont, 10, fs);
 			
-			ev.Graphics.DrawString(GetValue(productDataLocal.ValueName(1)) + "  (Ref. " + strReference + ")", fnt1, Brushes.Black, 100+fShift+15, 300);
-			ev.Graphics.DrawString(GetValue(productDataLocal.ValueName(0)), fnt1, Brushes.Black, 100+fShift+15, 340);
-			ev.Graphics.DrawString(myUserLocal.GetUserDataValue(userDataLocal.ValueName(1)), fnt1, Brushes.Black, 100+fShift+15, 380);
-			ev.Graphics.DrawString(myUserLocal.GetUserDataValue(userDataLocal.ValueName(0)), fnt1, Brushes.Black, 100+fShift+15, 420);
-			ev.Graphics.DrawString(myUserLocal.GetUserDataValue(userDataLocal.ValueName(2)), fnt1, Brushes.Black, 100+fShift+15, 460);
-			ev.Graphics.DrawString(myUserLocal.GetUserDataValue(userDataLocal.ValueName(3)), fnt1, Brushes.Black, 100+fShift+15, 500);
-			ev.Graphics.DrawString(myUserLocal.GetUserDataValue(userDataLocal.ValueName(4)), fnt1, Brushes.Black, 100+fShift+15, 540);
-			ev.Graphics.DrawString(myUserLocal.GetUserDataValue(userDataLocal.ValueName(5)), fnt1, Brushes.Black, 100+fShift+15, 580);
-			ev.Graphics.DrawString(myUserLocal.GetUserDataValue(userDataLocal.ValueName(6)), fnt1, Brushes.Black, 100+fShift+15, 620);
+			ev.Graphics.DrawString(GetValue(productDataLocal.ValueName((int)ProductData.ValueNamesIndex.ProductName)) + "  (Ref. " + strReference + ")", fnt1, Brushes.Black, 100+fShift+15, 300);
+			ev.Graphics.DrawString(GetValue(productDataLocal.ValueName((int)ProductData.ValueNamesIndex.ShopName)), fnt1, Brushes.Black, 100+fShift+15, 340);
+			ev.Graphics.DrawString(myUserLocal.GetUserDataValue(userDataLocal.ValueName((int)UserData.ValueNamesIndex.FirstName)), fnt1, Brushes.Black, 100+fShift+15, 380);
+			ev.Graphics.DrawString(myUserLocal.GetUserDataValue(userDataLocal.ValueName((int)UserData.ValueNamesIndex.LastName)), fnt1, Brushes.Black, 100+fShift+15, 420);
+			ev.Graphics.DrawString(myUserLocal.GetUserDataValue(userDataLocal.ValueName((int)UserData.ValueNamesIndex.Address)), fnt1, Brushes.Black, 100+fShift+15, 460);
+			ev.Graphics.DrawString(myUserLocal.GetUserDataValue(userDataLocal.ValueName((int)UserData.ValueNamesIndex.PostCode)), fnt1, Brushes.Black, 100+fShift+15, 500);
+			ev.Graphics.DrawString(myUserLocal.GetUserDataValue(userDataLocal.ValueName((int)UserData.ValueNamesIndex.City)), fnt1, Brushes.Black, 100+fShift+15, 540);
+			ev.Graphics.DrawString(myUserLocal.GetUserDataValue(userDataLocal.ValueName((int)UserData.ValueNamesIndex.State)), fnt1, Brushes.Black, 100+fShift+15, 580);
+			ev.Graphics.DrawString(myUserLocal.GetUserDataValue(userDataLocal.ValueName((int)UserData.ValueNamesIndex.Email)), fnt1, Brushes.Black, 100+fShift+15, 620);
 			// Flag box
 			fs = (FontStyle)((int)FontStyle.Regular);
 			fnt1 = new Font(strFont, 10, fs);
 			ev.Graphics.DrawString(strPrint14, fnt1, Brushes.Black, 100+fShift+20, 660);
 			ev.Graphics.DrawRectangle(Pens.Black,100+fShift-20,660,15,15);
-			if(myUserLocal.GetUserDataValueInt(userDataLocal.ValueName(12))>0)
+			if(myUserLocal.GetUserDataValueInt(userDataLocal.ValueName((int)UserData.ValueNamesIndex.Newsletter))>0)
 			{
 				Pen merkPen = new Pen(Color.Black, 3);
 				ev.Graphics.DrawLine(merkPen, 100+fShift-21,659, 100+fShift-21+17, 676);
@@ -770,7 +770,7 @@ namespace EvlaDor
 			fnt1 = new Font(strFont, 8, fs);
 			ev.Graphics.DrawString(strPrint15, fnt1, Brushes.Black, 100,700);
 
-			if(myUserLocal.GetUserDataValueInt(userDataLocal.ValueName(14))>0)
+			if(myUserLocal.GetUserDataValueInt(userDataLocal.ValueName((int)UserData.ValueNamesIndex.SendPCInfo))>0)
 			{
 				// print extra info
 				SysInfo sysinfo = new SysInfo();

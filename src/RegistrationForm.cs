@@ -108,24 +108,24 @@ namespace EvlaDor
 			InitializeComponent();
 
 			//fill all textboxes
-			eMailTextBox.Text = myUserLocal.GetUserDataValue(userDataLocal.ValueName(6));
+			eMailTextBox.Text = myUserLocal.GetUserDataValue(userDataLocal.ValueName((int)UserData.ValueNamesIndex.Email));
 			// Like the e-mail line above, these assignments must stay after InitializeComponent,
 			// because the controls are null until it creates them.
-			NaamTextBox.Text = myUserLocal.GetUserDataValue(userDataLocal.ValueName(0));
-			VoornaamTextBox.Text = myUserLocal.GetUserDataValue(userDataLocal.ValueName(1));
-			AdresTextBox.Text = myUserLocal.GetUserDataValue(userDataLocal.ValueName(2));
-			PostCodeTextBox.Text = myUserLocal.GetUserDataValue(userDataLocal.ValueName(3));
-			PlaatsTextBox.Text = myUserLocal.GetUserDataValue(userDataLocal.ValueName(4));
-			LandComboBox.Text = myUserLocal.GetUserDataValue(userDataLocal.ValueName(5));
+			NaamTextBox.Text = myUserLocal.GetUserDataValue(userDataLocal.ValueName((int)UserData.ValueNamesIndex.LastName));
+			VoornaamTextBox.Text = myUserLocal.GetUserDataValue(userDataLocal.ValueName((int)UserData.ValueNamesIndex.FirstName));
+			AdresTextBox.Text = myUserLocal.GetUserDataValue(userDataLocal.ValueName((int)UserData.ValueNamesIndex.Address));
+			PostCodeTextBox.Text = myUserLocal.GetUserDataValue(userDataLocal.ValueName((int)UserData.ValueNamesIndex.PostCode));
+			PlaatsTextBox.Text = myUserLocal.GetUserDataValue(userDataLocal.ValueName((int)UserData.ValueNamesIndex.City));
+			LandComboBox.Text = myUserLocal.GetUserDataValue(userDataLocal.ValueName((int)UserData.ValueNamesIndex.State));
 			// Stored flags are integers; any positive value counts as checked, while zero or a
 			// negative value leaves the box unchecked.
-			NieuwsbriefCheckBox.Checked = myUserLocal.GetUserDataValueInt(userDataLocal.ValueName(12))>0;
-			BewaarPaswoordCheckBox.Checked  = myUserLocal.GetUserDataValueInt(userDataLocal.ValueName(13))>0;
-			AgreeSendPCInfoCheckBox.Checked = myUserLocal.GetUserDataValueInt(userDataLocal.ValueName(14))>0;
-			// Both radio buttons read the same value, index 15: positive selects on-line and
+			NieuwsbriefCheckBox.Checked = myUserLocal.GetUserDataValueInt(userDataLocal.ValueName((int)UserData.ValueNamesIndex.Newsletter))>0;
+			BewaarPaswoordCheckBox.Checked  = myUserLocal.GetUserDataValueInt(userDataLocal.ValueName((int)UserData.ValueNamesIndex.SavePassword))>0;
+			AgreeSendPCInfoCheckBox.Checked = myUserLocal.GetUserDataValueInt(userDataLocal.ValueName((int)UserData.ValueNamesIndex.SendPCInfo))>0;
+			// Both radio buttons read the same value, Online: positive selects on-line and
 			// exactly 0 selects off-line. A negative value selects neither.
-			OnLineRadioButton.Checked	= myUserLocal.GetUserDataValueInt(userDataLocal.ValueName(15))>0;
-			OffLineRadioButton.Checked	= myUserLocal.GetUserDataValueInt(userDataLocal.ValueName(15))==0;
+			OnLineRadioButton.Checked	= myUserLocal.GetUserDataValueInt(userDataLocal.ValueName((int)UserData.ValueNamesIndex.Online))>0;
+			OffLineRadioButton.Checked	= myUserLocal.GetUserDataValueInt(userDataLocal.ValueName((int)UserData.ValueNamesIndex.Online))==0;
 			// The print preview is hidden only in on-line mode, so it also shows when neither
 			// radio button is selected.
 			if (OnLineRadioButton.Checked) {
@@ -137,18 +137,17 @@ namespace EvlaDor
 			// Both password boxes get the same stored value, so the confirmation field matches the
 			// first.
 			if (BewaarPaswoordCheckBox.Checked) {
-				PaswoordTextBox.Text = myUserLocal.GetUserDataValue(userDataLocal.ValueName(9));
-				Paswoord2TextBox.Text = myUserLocal.GetUserDataValue(userDataLocal.ValueName(9));
+				PaswoordTextBox.Text = myUserLocal.GetUserDataValue(userDataLocal.ValueName((int)UserData.ValueNamesIndex.Password));
+				Paswoord2TextBox.Text = myUserLocal.GetUserDataValue(userDataLocal.ValueName((int)UserData.ValueNamesIndex.Password));
 			} else {
 				PaswoordTextBox.Text = "";
 				Paswoord2TextBox.Text = "";
 			}
 
-			// Product details come from the registry wrapper rather than the user store; indexes
-			// 5, 1 and 0 give the reference, product name and shop.
-			ReferentieTextBox.Text = myRegistryLocal.GetValue(productDataLocal.ValueName(5));
-			ProductNaamTextBox.Text = myRegistryLocal.GetValue(productDataLocal.ValueName(1));
-			WinkelTextBox.Text = myRegistryLocal.GetValue(productDataLocal.ValueName(0));
+			// Product details come from the registry wrapper rather than the user store.
+			ReferentieTextBox.Text = myRegistryLocal.GetValue(productDataLocal.ValueName((int)ProductData.ValueNamesIndex.Reference));
+			ProductNaamTextBox.Text = myRegistryLocal.GetValue(productDataLocal.ValueName((int)ProductData.ValueNamesIndex.ProductName));
+			WinkelTextBox.Text = myRegistryLocal.GetValue(productDataLocal.ValueName((int)ProductData.ValueNamesIndex.ShopName));
 			// CRLF separators put each item on its own line in the multi-line box, e.g. "-
 			// <WinVer>", then "- <Processor>", then "- Memory: <Memory>".
 			SysInfoTextBox.Text =
