@@ -73,7 +73,7 @@ namespace EvlaDor
 				if(SubKey !=null)
 				{
 					// String values
-					for (int iK = 0;iK<6;iK++)
+					for (int iK = 0;iK<strValues.Length;iK++)
 					{
 						try
 						{
@@ -86,12 +86,12 @@ namespace EvlaDor
 						}
 					}
 					// DWORD values
-					for (int iK = 0;iK<1;iK++)
+					for (int iK = 0;iK<intValuesDWORD.Length;iK++)
 					{
 						try
 						{
 							// Read value
-							intValuesDWORD[iK] = (int) SubKey.GetValue(productDataLocal.ValueName(6+iK));
+							intValuesDWORD[iK] = (int) SubKey.GetValue(productDataLocal.ValueName(strValues.Length+iK));
 						}
 						catch
 						{
@@ -134,7 +134,7 @@ namespace EvlaDor
 				if(SubKey !=null)
 				{
 					// String values
-					for (int iK = 0;iK<6;iK++)
+					for (int iK = 0;iK<strValues.Length;iK++)
 					{
 						try
 						{
@@ -145,12 +145,12 @@ namespace EvlaDor
 						{}
 					}
 					// DWORD values
-					for (int iK = 0;iK<1;iK++)
+					for (int iK = 0;iK<intValuesDWORD.Length;iK++)
 					{
 						try
 						{
 							// Write value
-							SubKey.SetValue(productDataLocal.ValueName(6+iK), intValuesDWORD[iK]);
+							SubKey.SetValue(productDataLocal.ValueName(strValues.Length+iK), intValuesDWORD[iK]);
 						}
 						catch
 						{
@@ -207,7 +207,7 @@ namespace EvlaDor
 			{
 				return strReference;
 			}
-			for (int iK = 0;iK<6;iK++)
+			for (int iK = 0;iK<strValues.Length;iK++)
 			{
 				if(strValueName.CompareTo(productDataLocal.ValueName(iK))==0)
 				{
@@ -220,9 +220,9 @@ namespace EvlaDor
 		public int GetValueInt(String strValueName)
 		{
 			int intValue = 0;
-			for (int iK = 0 ; iK<1 ; iK++)
+			for (int iK = 0 ; iK<intValuesDWORD.Length ; iK++)
 			{
-				if(strValueName.CompareTo(productDataLocal.ValueName(6+iK))==0)
+				if(strValueName.CompareTo(productDataLocal.ValueName(strValues.Length+iK))==0)
 				{
 					intValue = intValuesDWORD[iK];
 					break;
@@ -238,7 +238,7 @@ namespace EvlaDor
 			}
 			else
 			{
-				for (int iK = 0;iK<6;iK++)
+				for (int iK = 0;iK<strValues.Length;iK++)
 				{
 					if(strValueName.CompareTo(productDataLocal.ValueName(iK))==0)
 					{
@@ -251,9 +251,9 @@ namespace EvlaDor
 		}
 		public bool SetValue(String strValueName, int intValue)
 		{
-			for (int iK = 0 ; iK<1 ; iK++)
+			for (int iK = 0 ; iK<intValuesDWORD.Length ; iK++)
 			{
-				if(strValueName.CompareTo(productDataLocal.ValueName(6+iK))==0)
+				if(strValueName.CompareTo(productDataLocal.ValueName(strValues.Length+iK))==0)
 				{
 					intValuesDWORD[iK] = intValue;
 				}

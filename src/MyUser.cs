@@ -68,7 +68,7 @@ namespace EvlaDor
 				{
 					// Indexes 0-11 of ValueName name the text values; each missing one is written
 					// back as an empty string so later reads find it.
-					for (int i=0; i<12; i++)
+					for (int i=0; i<strValue.Length; i++)
 					{
 						// Every slot is reset before reading, so the array initializer values
 						// never survive construction.
@@ -79,17 +79,17 @@ namespace EvlaDor
 							strValue [i]=(string)myApplicationKey.GetValue(userData.ValueName(i));
 					}
 			
-					// Indexes 12-15 of ValueName hold the four option states, so the registry
-					// index is i + 12; a missing one is created with 1.
-					for (int i=0; i<4; i++)
+					// The four option states follow the text values in ValueName, so the registry
+					// index is i + strValue.Length; a missing one is created with 1.
+					for (int i=0; i<intValue.Length; i++)
 					{
 						intValue [i]=1;
 						// A stored value of another registry type makes the (int) cast throw, and
 						// the constructor fails.
-						if (myApplicationKey.GetValue (userData.ValueName(i + 12))==null)
-							myApplicationKey.SetValue (userData.ValueName(i  + 12), intValue[i]);
+						if (myApplicationKey.GetValue (userData.ValueName(i + strValue.Length))==null)
+							myApplicationKey.SetValue (userData.ValueName(i + strValue.Length), intValue[i]);
 						else
-							intValue [i]=(int)myApplicationKey.GetValue(userData.ValueName(i  + 12));
+							intValue [i]=(int)myApplicationKey.GetValue(userData.ValueName(i + strValue.Length));
 					}
 			
 					myApplicationKey.Close ();
@@ -107,7 +107,7 @@ namespace EvlaDor
 		/// <returns>String that contains the entered value, or null if the name is unknown.</returns>
 		public string GetUserDataValue (string strValueNameP)
 		{
-			for (int i=0; i<12; i++)
+			for (int i=0; i<strValue.Length; i++)
 				if (strValueNameP.CompareTo(userData.ValueName(i))==0)
 					return i==(int)UserData.ValueNamesIndex.Password ? Unprotect(strValue [i]) : strValue [i];
 			return null;
@@ -121,8 +121,8 @@ namespace EvlaDor
 		/// <returns>Integer value, or 0 if the name is unknown.</returns>
 		public int GetUserDataValueInt (string strValueNameP)
 		{
-			for (int i=0; i<4; i++)
-				if (strValueNameP.CompareTo(userData.ValueName(i + 12))==0)
+			for (int i=0; i<intValue.Length; i++)
+				if (strValueNameP.CompareTo(userData.ValueName(i + strValue.Length))==0)
 					return intValue [i];
 			// 0 is returned for an unknown name, which a caller cannot tell apart from a stored 0.
 			return 0;
@@ -137,7 +137,7 @@ namespace EvlaDor
 		/// <returns>Whether the setting was successful.</returns>
 		public bool SetUserDataValue(string strValueNameP, string strValueP)
 		{
-			for (int i=0; i<12; i++)
+			for (int i=0; i<strValue.Length; i++)
 				if (strValueNameP.CompareTo(userData.ValueName(i))==0)
 				{
 					// Only the in-memory copy changes; nothing reaches the registry until SaveData
@@ -157,8 +157,8 @@ namespace EvlaDor
 		/// <returns>Whether the setting was successful.</returns>
 		public bool SetUserDataValue(string strValueNameP, int intValueP)
 		{
-			for (int i=0; i<4; i++)
-				if (strValueNameP.CompareTo(userData.ValueName(i  + 12))==0)
+			for (int i=0; i<intValue.Length; i++)
+				if (strValueNameP.CompareTo(userData.ValueName(i + strValue.Length))==0)
 				{
 					intValue [i]=intValueP;
 					return true;
@@ -184,16 +184,16 @@ namespace EvlaDor
 
 				if (myApplicationKey!=null)
 				{
-					for (int i=0; i<12; i++)
+					for (int i=0; i<strValue.Length; i++)
 					{
 						// All sixteen values are rewritten on every save, not only the changed
 						// ones.
 						myApplicationKey.SetValue (userData.ValueName(i), strValue[i]);
 					}
 			
-					for (int i=0; i<4; i++)
+					for (int i=0; i<intValue.Length; i++)
 					{
-						myApplicationKey.SetValue (userData.ValueName(i  + 12), intValue[i]);
+						myApplicationKey.SetValue (userData.ValueName(i + strValue.Length), intValue[i]);
 					}
 			
 					myApplicationKey.Close ();
