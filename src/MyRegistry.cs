@@ -357,13 +357,13 @@ namespace EvlaDor
 											XmlNode type = collectionssname.GetNamedItem("type");
 											if(type.InnerText.CompareTo("original") == 0)
 											{
-												userTable.ColName((Int16)Convert.ToInt16(cid.InnerText), ssnodename.InnerText);
+												userTable.ColName(Convert.ToInt16(cid.InnerText), ssnodename.InnerText);
 											}
 											else
 											{
 												if(type.InnerText.CompareTo("second") == 0)
 												{
-													userTable.ColName((Int16)Convert.ToInt16(cid.InnerText)+userTable.LAddressShift, ssnodename.InnerText);
+													userTable.ColName(Convert.ToInt16(cid.InnerText)+userTable.LAddressShift, ssnodename.InnerText);
 												}
 											}
 										}
@@ -379,7 +379,7 @@ namespace EvlaDor
 											XmlNode type = collectionssname.GetNamedItem("type");
 											if(type.InnerText.CompareTo("original") == 0)
 											{
-												regTable.ColName((Int16)Convert.ToInt16(cid.InnerText), ssnodename.InnerText);
+												regTable.ColName(Convert.ToInt16(cid.InnerText), ssnodename.InnerText);
 											}
 										}
 									}
@@ -394,7 +394,7 @@ namespace EvlaDor
 											XmlNode type = collectionssname.GetNamedItem("type");
 											if(type.InnerText.CompareTo("original") == 0)
 											{
-												pcInfoTable.ColName((Int16)Convert.ToInt16(cid.InnerText), ssnodename.InnerText);
+												pcInfoTable.ColName(Convert.ToInt16(cid.InnerText), ssnodename.InnerText);
 											}
 										}
 									}
@@ -700,21 +700,21 @@ namespace EvlaDor
 				ev.Graphics.DrawImage(img, 82, 62, 200, 75);
 				img.Dispose();
 			}
-			FontStyle fs = (FontStyle)((int)FontStyle.Bold);
+			FontStyle fs = FontStyle.Bold;
 
 			// Header text
 			Font fnt1 = new Font(strFont, 12, fs);
 			ev.Graphics.DrawString(strPrint01, fnt1, Brushes.Black, 290, 90);
-			fs = (FontStyle)((int)FontStyle.Bold);
+			fs = FontStyle.Bold;
 			fnt1 = new Font(strFont, 15, fs);
 			SizeF strSize = ev.Graphics.MeasureString(strPrint02 + GetValue(productDataLocal.ValueName((int)ProductData.ValueNamesIndex.ProductName)), fnt1);
 			ev.Graphics.DrawString(strPrint02 + GetValue(productDataLocal.ValueName((int)ProductData.ValueNamesIndex.ProductName)), fnt1, Brushes.Black, 423-(strSize.Width/2), 160);
-			fs = (FontStyle)((int)FontStyle.Regular);
+			fs = FontStyle.Regular;
 			fnt1 = new Font(strFont, 8, fs);
 			ev.Graphics.DrawString(strPrint03, fnt1, Brushes.Black, 100, 200);
 			ev.Graphics.DrawString(strPrint04, fnt1, Brushes.Black, 100, 250);
 
-			fs = (FontStyle)((int)FontStyle.Bold);
+			fs = FontStyle.Bold;
 			fnt1 = new Font(strFont, 10, fs);
 			ev.Graphics.DrawString(strPrint05, fnt1, Brushes.Black, 100, 300);
 			strSize = ev.Graphics.MeasureString(strPrint05, fnt1);
@@ -741,7 +741,7 @@ namespace EvlaDor
 				ev.Graphics.DrawLine(Pens.Black, 100+fShift+10,320+iK*40,750,320+iK*40);
 			}
 
-			fs = (FontStyle)((int)FontStyle.Italic);
+			fs = FontStyle.Italic;
 			fnt1 = new Font(strFont, 10, fs);
 			
 			ev.Graphics.DrawString(GetValue(productDataLocal.ValueName((int)ProductData.ValueNamesIndex.ProductName)) + "  (Ref. " + strReference + ")", fnt1, Brushes.Black, 100+fShift+15, 300);
@@ -754,7 +754,7 @@ namespace EvlaDor
 			ev.Graphics.DrawString(myUserLocal.GetUserDataValue(userDataLocal.ValueName((int)UserData.ValueNamesIndex.State)), fnt1, Brushes.Black, 100+fShift+15, 580);
 			ev.Graphics.DrawString(myUserLocal.GetUserDataValue(userDataLocal.ValueName((int)UserData.ValueNamesIndex.Email)), fnt1, Brushes.Black, 100+fShift+15, 620);
 			// Flag box
-			fs = (FontStyle)((int)FontStyle.Regular);
+			fs = FontStyle.Regular;
 			fnt1 = new Font(strFont, 10, fs);
 			ev.Graphics.DrawString(strPrint14, fnt1, Brushes.Black, 100+fShift+20, 660);
 			ev.Graphics.DrawRectangle(Pens.Black,100+fShift-20,660,15,15);
@@ -766,7 +766,7 @@ namespace EvlaDor
 			}
 
 			// Bottom left
-			fs = (FontStyle)((int)FontStyle.Bold);
+			fs = FontStyle.Bold;
 			fnt1 = new Font(strFont, 8, fs);
 			ev.Graphics.DrawString(strPrint15, fnt1, Brushes.Black, 100,700);
 
@@ -774,7 +774,7 @@ namespace EvlaDor
 			{
 				// print extra info
 				SysInfo sysinfo = new SysInfo();
-				fs = (FontStyle)((int)FontStyle.Italic);
+				fs = FontStyle.Italic;
 				fnt1 = new Font(strFont, 8, fs);
 				ev.Graphics.DrawString(strPrint16 + sysinfo.GetInfo("WinVer"), fnt1, Brushes.Black, 95, 720);
 				char[] charsToTrim = {';',' '};
@@ -790,7 +790,7 @@ namespace EvlaDor
 			}
 
 			// Bottom right
-			fs = (FontStyle)((int)FontStyle.Bold);
+			fs = FontStyle.Bold;
 			fnt1 = new Font(strFont, 11, fs);
 			ev.Graphics.DrawString(strPrint17, fnt1, Brushes.Black, 100+fShift+20,930);
 			ev.Graphics.DrawString(strPrint18, fnt1, Brushes.Black, 100+fShift+20,970);

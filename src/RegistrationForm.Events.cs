@@ -580,7 +580,7 @@ namespace EvlaDor
 
 			Graphics graphics = Graphics.FromHwnd(iCurrentHandle);
 		
-			xScreenResolution = (float)96.0 / graphics.DpiY;
+			xScreenResolution = 96F / graphics.DpiY;
 			graphics.Dispose();
 			
 			for (int i = 0; i < Controls.Count; i++)
