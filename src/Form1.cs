@@ -198,10 +198,9 @@ namespace EvlaDor
 		private static void StartProgram()
 		{
 			Process myProgramProcess;
-			string ExecutionDirectory = strProgramFullPathName;
 			// The program's folder, for example "C:\App\run.exe" gives "C:\App"; a plain
 			// program name gives an empty folder.
-			ExecutionDirectory = Path.GetDirectoryName(ExecutionDirectory);
+			string ExecutionDirectory = Path.GetDirectoryName(strProgramFullPathName);
 
 			myProgramProcess = new Process();
 			if (myProgramProcess != null)

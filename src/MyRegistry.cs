@@ -166,9 +166,7 @@ namespace EvlaDor
 
 		public bool IsExist()
 		{
-			bool bReturn = false;
-			bReturn = bOpened;
-			return bReturn;
+			return bOpened;
 		}
 
 		public bool IsRegistered()

@@ -518,9 +518,7 @@ namespace EvlaDor
 		{
 			if (bMoveForm == true)
 			{
-				Point p = new Point();
-				p = new Point(this.Location.X + e.X - pointFormStartLocation.X , this.Location.Y + e.Y - pointFormStartLocation.Y);
-				this.Location =p;
+				this.Location = new Point(this.Location.X + e.X - pointFormStartLocation.X , this.Location.Y + e.Y - pointFormStartLocation.Y);
 			}
 		}
 
@@ -573,12 +571,8 @@ namespace EvlaDor
 			// Check resolution ( screen resolution will change the font size )
 
 			float xScreenResolution = 1;
-			IntPtr iCurrentHandle;
-			
-			iCurrentHandle = new IntPtr();
-			iCurrentHandle = this.Handle;
 
-			Graphics graphics = Graphics.FromHwnd(iCurrentHandle);
+			Graphics graphics = Graphics.FromHwnd(this.Handle);
 		
 			xScreenResolution = 96F / graphics.DpiY;
 			graphics.Dispose();
