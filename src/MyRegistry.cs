@@ -43,7 +43,7 @@ namespace EvlaDor
 
 		// Info update handling
 		[DllImport("wininet.dll")]
-		public static extern int InternetAttemptConnect(int intReserver);
+		public static extern int InternetAttemptConnect(int intReserved);
 		
 		//----------------------------------------------------- 
 		// Constructor & destructor 
@@ -282,10 +282,10 @@ namespace EvlaDor
 				// IV placeholder
 				byte[] IV = new byte[16];
 				// Initializations
-				SymmetricAlgorithm ecryptionAlgorithm = SymmetricAlgorithm.Create();		
-				ecryptionAlgorithm.Key = Key;
-				ecryptionAlgorithm.IV = IV;
-				CryptoStream cs = new CryptoStream(decryptedData, ecryptionAlgorithm.CreateDecryptor(), CryptoStreamMode.Write);
+				SymmetricAlgorithm encryptionAlgorithm = SymmetricAlgorithm.Create();		
+				encryptionAlgorithm.Key = Key;
+				encryptionAlgorithm.IV = IV;
+				CryptoStream cs = new CryptoStream(decryptedData, encryptionAlgorithm.CreateDecryptor(), CryptoStreamMode.Write);
 				byte[] buffer = new byte[1024];
 				int bytesRead = 1;
 				while(bytesRead > 0)
