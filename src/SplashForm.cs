@@ -46,7 +46,7 @@ namespace EvlaDor
 			base.MaximizeBox = false;
 			base.MinimizeBox = false;
 			base.Name = "SplashForm";
-			base.Opacity = 0.699999988079071;
+			base.Opacity = 0.7;
 			base.ShowInTaskbar = false;
 			base.StartPosition = FormStartPosition.CenterScreen;
 			this.Text = "SplashForm";
