@@ -493,7 +493,7 @@ namespace EvlaDor
 		private void RegistrationForm_Closing(object sender, System.ComponentModel.CancelEventArgs e)
 		{
 
-			notIcon.Dispose();
+			notifyIcon.Dispose();
 			
 		}
 

@@ -76,7 +76,7 @@ namespace EvlaDor
 		private MyRegistry myRegistryLocal;
 
 		public bool bMoveForm = false;
-		NotifyIcon notIcon = new NotifyIcon();
+		NotifyIcon notifyIcon = new NotifyIcon();
 		public System.Drawing.Point pointFormStartLocation;
 		public System.Drawing.Image Closeimage;
 		public System.Drawing.Image AboutImage;
@@ -84,20 +84,20 @@ namespace EvlaDor
 		public RegistrationForm(MyRegistry myRegistry,MyUser myUser,UserData userData,ProductData productData)
 		{
 			// Initialize stuff for tray icon
-			notIcon.Visible = true;
+			notifyIcon.Visible = true;
 			// NotifyIcon.Text is limited to 63 characters on this framework; a longer tooltip
 			// throws ArgumentException.
-			notIcon.Text = "Contoso program manager";
+			notifyIcon.Text = "Contoso program manager";
 			// The icon ships beside the program, so it is read from the program's folder
 			// whatever the current directory is.
-			notIcon.Icon = new System.Drawing.Icon(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "icon1.ico"));
-			notIcon.ContextMenu = new ContextMenu();
+			notifyIcon.Icon = new System.Drawing.Icon(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "icon1.ico"));
+			notifyIcon.ContextMenu = new ContextMenu();
 			// Menu items appear in the order they are added; each handler is a method of this
 			// form.
-			notIcon.ContextMenu.MenuItems.Add("Contoso web-site",new EventHandler(MenuItemECWebSite_Click));
-			notIcon.ContextMenu.MenuItems.Add("Support",new EventHandler(MenuItemSupport_Click));
-			notIcon.ContextMenu.MenuItems.Add("Your account", new EventHandler(MenuItemAccount_Click));
-			notIcon.ContextMenu.MenuItems.Add("Close",new EventHandler(MenuItemClose_Click));
+			notifyIcon.ContextMenu.MenuItems.Add("Contoso web-site",new EventHandler(MenuItemECWebSite_Click));
+			notifyIcon.ContextMenu.MenuItems.Add("Support",new EventHandler(MenuItemSupport_Click));
+			notifyIcon.ContextMenu.MenuItems.Add("Your account", new EventHandler(MenuItemAccount_Click));
+			notifyIcon.ContextMenu.MenuItems.Add("Close",new EventHandler(MenuItemClose_Click));
 
 			myRegistryLocal = myRegistry;
 			userDataLocal = userData;
@@ -924,7 +924,7 @@ namespace EvlaDor
 				{
 					components.Dispose();
 				}
-				notIcon.Dispose();
+				notifyIcon.Dispose();
 			}
 			base.Dispose(disposing);
 		}
